@@ -13,11 +13,11 @@ public	Purchasetype	_Purchasetypecheck;
 	{
 		if(_Purchasetypecheck == Purchasetype.Unlockalllevels)
 		{
-		Zenritro_IABManager.mee.BUY(6);
+		Btm_IABManager.mee.BUY(6);
 		}
 		if(_Purchasetypecheck == Purchasetype.Unlockcoasters)
 		{
-		Zenritro_IABManager.mee.BUY(5);
+		Btm_IABManager.mee.BUY(5);
 		}
 	}
 

@@ -30,9 +30,8 @@ public class Circle : MonoBehaviour {
 	float wantedHeight = player.transform.position.y + height;
 	
 	float currentRotationAngle = transform.eulerAngles.y;
-	// Starts from the player's height, not the camera's, so the lerp always moves a fraction of
-	// the way toward player height plus 2.
-	float currentHeight = player.transform.position.y;
+	// Starts from the camera's own height, so the damped height climbs toward player height plus 2.
+	float currentHeight = transform.position.y;
 	
 	currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
 	currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// Marks a track-switch trigger.
+public class Changetrack : MonoBehaviour {
+}

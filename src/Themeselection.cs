@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Themeselection : MonoBehaviour {
+
+	public static string Themeunlocked = "Themeunlocked";
+}

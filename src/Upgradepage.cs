@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Upgradepage : MonoBehaviour {
+
+	public static string Engineunolcked = "Engineunolcked";
+}
