@@ -2,6 +2,7 @@
 // Unity's player loop; rotation is about y alone and colliders are boxes.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
@@ -52,7 +53,7 @@ namespace UnityEngine {
 		public Vector3 localPosition, eulerAngles;
 		public Vector3 position { get => parent ? parent.position + localPosition : localPosition; set => localPosition = parent ? value - parent.position : value; }
 		public Vector3 up => new Vector3(0, 1, 0);
-		public List<Transform>.Enumerator GetEnumerator() => World.components.FindAll(c => c is Transform t && t.parent == this).ConvertAll(c => (Transform)c).GetEnumerator();
+		public IEnumerator<Transform> GetEnumerator() => World.components.OfType<Transform>().Where(t => t.parent == this).GetEnumerator();
 		public void LookAt(Transform target) {
 			Vector3 d = target.position - position;
 			eulerAngles.y = (float)(Math.Atan2(d.x, d.z) * 180 / Math.PI + 360) % 360;
@@ -140,7 +141,7 @@ namespace UnityEngine {
 		public static void After(float delay, Action run, object key = null, float repeat = 0) =>
 			timers.Add(new Timer(Time.time + delay, repeat, run, key));
 
-		internal static List<T> Active<T>() => components.FindAll(c => c is T && c.gameObject.activeInHierarchy).ConvertAll(c => (T)(object)c);
+		internal static List<T> Active<T>() where T : Component => components.OfType<T>().Where(c => c.gameObject.activeInHierarchy).ToList();
 
 		// Brings each component in line with its object's activity, Awake first.
 		internal static void Sync() {
@@ -159,7 +160,7 @@ namespace UnityEngine {
 				foreach (MonoBehaviour b in Active<MonoBehaviour>()) b.Call("Update");
 				foreach (Collider a in Active<Collider>())
 					foreach (Collider b in Active<Collider>()) {
-						if (!b.isTrigger || a.gameObject == b.gameObject || !Physics.Overlaps(a.transform.position, a.size, b)) touching.Remove((a, b));
+						if (!(a.isTrigger || b.isTrigger) || a.gameObject == b.gameObject || !Physics.Overlaps(a.transform.position, a.size, b)) touching.Remove((a, b));
 						else if (touching.Add((a, b))) Active<MonoBehaviour>().FindAll(m => m.gameObject == a.gameObject).ForEach(m => m.Call("OnTriggerEnter", b));
 					}
 				for (Timer next; (next = timers.Find(t => t.due <= Time.time + 1e-4f)) != null; next.run()) {
