@@ -30,7 +30,7 @@ public static class Scene {
 		store.Allstoretexts = new Text[5];
 		for (int i = 0; i < 5; i++) store.Allstoretexts[i] = Make("Price", store.gameObject).AddComponent<Text>();
 		(store.Unlockallcoasters = Make("Coasters", store.gameObject)).AddComponent<Checkunlockallbutton>()._Purchasetypecheck = Checkunlockallbutton.Purchasetype.Unlockcoasters;
-		(store.Unlockalllevels = Make("Levels", store.gameObject)).AddComponent<Checkunlockallbutton>();
+		(store.Unlockalllevels = Make("Alllevels", store.gameObject)).AddComponent<Checkunlockallbutton>();
 		(Cashpage = Make("Cashpage")).AddComponent<Checkcashnow>()._Availabletext = Cashpage.AddComponent<Text>();
 		Make("Settings", null, 1500).AddComponent<Setttingspage>();
 		Ratepopup rate = Make("Ratepopup", null, 15).AddComponent<Ratepopup>();
