@@ -1,5 +1,4 @@
-// The engine's part: builds what the game's menu and level scenes hold, fills the inspector
-// fields under an inactive root, then activates it.
+// The engine's part: builds each scene under an inactive root, fills its fields, then activates it.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

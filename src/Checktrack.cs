@@ -18,7 +18,10 @@ public class Checktrack : MonoBehaviour {
 	RaycastHit hit;
 	void Checktracknow()
 	{
+		if(!Engine.Obj.Isstop)
+		{
 		Prevcam = Camfollow.Obj.Camview;
+		}
 
 
 		if(Physics.Raycast(transform.position,-transform.up,out hit,3,_maskval))
@@ -65,11 +68,11 @@ public class Checktrack : MonoBehaviour {
 		Invoke("Checklevelfail",3);
 			if(!Engine.Obj.Isstop)
 			{
+			Prevcam = Camfollow.Obj.Camview;
 			Engine.Obj.Disablealldownwheels();
 			Engine.Obj.Isstop =true;
 			Invoke("Ignorelayer",1);
 			}
-		Prevcam = Camfollow.Obj.Camview;
 		Camfollow.Obj.Camview = 5;
 		if(Charactercontrollernew.obj)
 		{
@@ -88,11 +91,15 @@ public class Checktrack : MonoBehaviour {
 	void Checklevelfail()
 	{
 	// Rechecks the track first, which clears Isstop if the cart is back on, so damage applies only
-	// if it is still off.
+	// if it is still off; else polling resumes.
 	Checktracknow();
 		if(Engine.Obj.Isstop)
 		{
 		Engine.Obj.Damagecart(false,5);
+		}
+		else
+		{
+		InvokeRepeating("Checktracknow",1,1);
 		}
 
 	}

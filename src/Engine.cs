@@ -21,7 +21,6 @@ public class Engine : MonoBehaviour {
 		}
 	}
 
-	// Fulldamage wrecks the cart outright; otherwise its health falls by Damage.
 	public void Damagecart(bool Fulldamage, int Damage)
 	{
 		Carthealth = Fulldamage ? 0 : Carthealth - Damage;

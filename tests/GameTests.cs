@@ -24,6 +24,12 @@ public class GameTests {
 		Assert.Equal(100, Engine.Obj.Carthealth);
 		World.Play(2);
 		Assert.Equal(95, Engine.Obj.Carthealth);
+		Scene.Cart.transform.position = new Vector3(0, 1, 0);
+		World.Play(3);
+		Assert.Equal(0, Camfollow.Obj.Camview);
+		Scene.Cart.transform.position = new Vector3(20, 1, 0);
+		World.Play(1);
+		Assert.True(Engine.Obj.Isstop);
 	}
 
 	[Fact]
@@ -51,30 +57,16 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Track_helpers_hide_and_one_without_renderer_is_skipped() {
+	public void Only_the_selected_level_is_active_and_track_helpers_hide() {
+		Menupage.Levelselected = 2;
 		Scene.Level();
 		World.Play(0.1f);
+		Assert.Equal(new[] { false, true, false }, Scene.Levels.GetComponent<Enablelevel>().Alllevels.ConvertAll(level => level.activeSelf));
 		Assert.False(Scene.Helper.GetComponent<Renderer>().enabled);
 	}
 
 	[Fact]
-	public void Only_the_selected_level_is_active() {
-		Menupage.Levelselected = 2;
-		Scene.Level();
-		Assert.Equal(new[] { false, true, false }, Scene.Levels.GetComponent<Enablelevel>().Alllevels.ConvertAll(level => level.activeSelf));
-	}
-
-	[Fact]
-	public void Cash_page_shows_the_cash_each_time_it_opens() {
-		Scene.Menu();
-		Menupage.Addcash(500);
-		Scene.Cashpage.SetActive(false);
-		Scene.Cashpage.SetActive(true);
-		Assert.Equal("500", Scene.Cashpage.GetComponent<Text>().text);
-	}
-
-	[Fact]
-	public void Store_moves_shows_prices_and_grants_only_paid_purchases() {
+	public void Store_moves_shows_prices_and_grants_only_paid_purchases_which_the_reopened_cash_page_shows() {
 		Scene.Menu();
 		PlayerPrefs.SetString(GameConfigs2018.mee.inappIds_All[1], "$1.99");
 		World.Play(0.1f);
@@ -88,7 +80,9 @@ public class GameTests {
 		Billing.Paid = true;
 		store.PurchaseItem(1);
 		store.PurchaseItem(6);
-		Assert.Equal(5000, Menupage.Getcash());
+		Scene.Cashpage.SetActive(false);
+		Scene.Cashpage.SetActive(true);
+		Assert.Equal("5000", Scene.Cashpage.GetComponent<Text>().text);
 		Assert.False(store.Unlockalllevels.activeSelf);
 	}
 
