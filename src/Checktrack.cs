@@ -68,7 +68,6 @@ public class Checktrack : MonoBehaviour {
 		Invoke("Checklevelfail",3);
 			if(!Engine.Obj.Isstop)
 			{
-			Prevcam = Camfollow.Obj.Camview;
 			Engine.Obj.Disablealldownwheels();
 			Engine.Obj.Isstop =true;
 			Invoke("Ignorelayer",1);
